@@ -12,10 +12,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
-using DevCom;
 using System.Linq;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Filtering;
 
 namespace IOREG
 {

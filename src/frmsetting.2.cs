@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.DirectoryServices;
 
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPdfViewer;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraSplashScreen;
 using System.Data.OleDb;
@@ -18,7 +16,6 @@ namespace IOREG
 {
     public partial class frmsetting : DevExpress.XtraEditors.XtraForm
     {
-        public static int editno;
         private void btn4_Click(object sender, EventArgs e)
         {
             if (!dxValidationProvider1.Validate())
@@ -213,7 +210,7 @@ namespace IOREG
 
             try
             {
-                DataRowView rw = (DataRowView)gridView1.GetRow(gridView1.FocusedRowHandle);
+                DataRowView rw = (DataRowView)gridView2.GetRow(gridView2.FocusedRowHandle);
                 int id = (int)rw["id"];
 
                 if (MessageBox.Show("Are you sure to Delete ?", "Telderel", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

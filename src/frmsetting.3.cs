@@ -84,11 +84,12 @@ namespace IOREG
      
             // Split yields exactly ten pieces unless a caption itself contains "~".
             string[] sp =str.Split('~');
-            // Stops at the first duplicate; the result is true only when all ten wrapped captions
-            // occur once each.
+            // Stops at the first duplicate; the result is true only when every caption that is not
+            // blank occurs once. Blank captions hide their fields, so several may be blank.
             for(int i=0;i<sp.Length;i++)
             {
                 string split = sp[i];
+                if (split == "@@") continue;
 
                 // Each caption is wrapped in "@" so a match must cover a whole caption, not part
                 // of a longer one; e.g. "Name" cannot match inside "@Full Name@". A count above
@@ -127,6 +128,7 @@ namespace IOREG
             for (int i = 0; i < sp.Length; i++)
             {
                 string split = sp[i];
+                if (split == "@@") continue;
 
                 int count = System.Text.RegularExpressions.Regex.Matches(str, System.Text.RegularExpressions.Regex.Escape(split)).Count;
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.Charts.Native;
-using DevExpress.XtraPrinting;
 using System.Data.OleDb;
 using DevExpress.XtraSplashScreen;
 
@@ -121,7 +119,6 @@ namespace IOREG
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn11;
-        public static int editno;
         private bool frmexit = false;
         private System.ComponentModel.IContainer components = null;
         public frmsetting()

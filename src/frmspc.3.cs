@@ -1,13 +1,10 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using IOREG.IDB.ClassDBConnection;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Management;
 using System.Windows.Forms;
-using Util;
 using System.Security.Cryptography;
-using DevExpress.Pdf;
 namespace IOREG
 {
     public partial class frmspc : DevExpress.XtraEditors.XtraForm

@@ -13,10 +13,10 @@ namespace IOREG
 
         #region Var
         /// <summary>
-        /// Starts null, and neither constructor assigns it, so code using it must run after it is
-        /// set elsewhere.
+        /// Starts as the default record (every field null), and neither constructor assigns it, so
+        /// code using it must run after it is set elsewhere.
         /// </summary>
-        wmireg wmi = null;
+        wmireg wmi;
         string retv, crk;
         bool up;
         /// <summary>

@@ -3,13 +3,12 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPdfViewer;
 using System.Management;
 using System.IO;
 using Microsoft.VisualBasic;
 using IOREG.ReportUI;
 using System.Security.Cryptography;
+using wmireg = IOREG.frmspc.wmireg;
 namespace IOREG
 {
     public partial class ribbonHome : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -2717,6 +2716,7 @@ namespace IOREG
                     crk = crk + Strings.Mid(hsghg, hsghg.LastIndexOf("^"), 1);
                 }
             }
+            Program.demo = dmv;
             if (dmv == true)
             {
                 // In demo mode, every demo row is moved to the current year, keeping its month,

@@ -1,4 +1,3 @@
-using ConnectClass;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using IOREG.Properties;

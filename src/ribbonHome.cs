@@ -11,7 +11,7 @@ namespace IOREG
 {
     public partial class ribbonHome : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        ribbonHome.wmireg wmi;
+        frmspc.wmireg wmi;
         string retv;
         string dmvsrk;
         string crk;
