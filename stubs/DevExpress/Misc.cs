@@ -30,10 +30,6 @@ namespace DevExpress.XtraSplashScreen
             form.Close();
             form.Dispose();
         }
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed)
-        {
-            CloseForm();
-        }
     }
 }
 
@@ -52,10 +48,7 @@ namespace DevExpress.XtraTabbedMdi
 
 namespace DevExpress.XtraRichEdit
 {
-    public enum RichEditViewType { Simple, Draft, PrintLayout }
-
     public class RichEditControl : RichTextBox
     {
-        public RichEditViewType ActiveViewType { get; set; }
     }
 }

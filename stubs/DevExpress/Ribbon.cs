@@ -33,10 +33,8 @@ namespace DevExpress.XtraBars.Ribbon
     {
         internal event Action Changed;
         public RibbonPageGroup() { ItemLinks = new RibbonItemLinks(() => Changed?.Invoke()); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Text { get; set; }
         public string Name { get; set; }
-        public bool ShowCaptionButton { get; set; }
         public RibbonItemLinks ItemLinks { get; private set; }
     }
 
@@ -51,19 +49,12 @@ namespace DevExpress.XtraBars.Ribbon
             changed();
             return link;
         }
-        public BarItemLink Add(BarItem item, bool beginGroup)
-        {
-            BarItemLink link = Add(item);
-            link.BeginGroup = beginGroup;
-            return link;
-        }
     }
 
     public class RibbonPage : Component
     {
         internal event Action Changed;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public string Text { get; set; }
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; private set; }
@@ -124,18 +115,8 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public RibbonPageCollection Pages { get; private set; }
         public BarItems Items { get; private set; }
-        public BarButtonItem ExpandCollapseItem { get; set; }
-        public int MaxItemId { get; set; }
-        public Image ApplicationIcon { get; set; }
         public string ApplicationButtonText { get { return applicationButton.Text; } set { applicationButton.Text = value; } }
-        public Image ApplicationButtonImage { get { return applicationButton.Image; } set { applicationButton.Image = value; } }
-        public bool ShowToolbarCustomizeItem { get; set; }
         public event EventHandler ApplicationButtonClick;
-        public RibbonPage SelectedPage
-        {
-            get { return tabs.SelectedIndex < 0 ? null : Pages[tabs.SelectedIndex]; }
-            set { tabs.SelectedIndex = Pages.IndexOf(value); }
-        }
         public void BeginInit() { initializing++; }
         public void EndInit() { initializing--; Rebuild(); }
 

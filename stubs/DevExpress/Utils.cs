@@ -7,18 +7,12 @@ using System.Drawing;
 namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum DefaultBoolean { True, False, Default }
 
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
-        public bool UseBorderColor { get; set; }
     }
 
     public class TextOptions
@@ -27,7 +21,6 @@ namespace DevExpress.Utils
         HorzAlignment hAlignment;
         public TextOptions(Action changed) { this.changed = changed; }
         public HorzAlignment HAlignment { get { return hAlignment; } set { hAlignment = value; changed?.Invoke(); } }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
     }
 
@@ -54,8 +47,6 @@ namespace DevExpress.Utils
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     public class UserLookAndFeel
     {
         static readonly UserLookAndFeel defaultLookAndFeel = new UserLookAndFeel();
@@ -68,7 +59,6 @@ namespace DevExpress.LookAndFeel
             set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); }
         }
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
 
         /// <summary>The colour a skin gives the window background; unknown names keep the system colour.</summary>
         public static Color SkinColor(string skin)

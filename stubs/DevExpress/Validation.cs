@@ -21,8 +21,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ConditionValidationRule : ValidationRuleBase
     {
         public ConditionOperator ConditionOperator { get; set; }
-        public object Value1 { get; set; }
-        public object Value2 { get; set; }
         public override bool Validate(Control control, object value)
         {
             bool blank = value == null || value == DBNull.Value || value.ToString().Trim() == "";
@@ -30,8 +28,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             {
                 case ConditionOperator.IsNotBlank: return !blank;
                 case ConditionOperator.IsBlank: return blank;
-                case ConditionOperator.Equals: return Equals(value, Value1);
-                case ConditionOperator.NotEquals: return !Equals(value, Value1);
                 default: return true;
             }
         }
@@ -43,15 +39,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         readonly ErrorProvider marks = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         public DXValidationProvider() { }
         public DXValidationProvider(IContainer container) { container?.Add(this); }
-        public ValidationMode ValidationMode { get; set; }
         public void SetValidationRule(Control control, ValidationRuleBase rule)
         {
             if (rule == null) rules.Remove(control); else rules[control] = rule;
-        }
-        public ValidationRuleBase GetValidationRule(Control control)
-        {
-            ValidationRuleBase rule;
-            return rules.TryGetValue(control, out rule) ? rule : null;
         }
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment)
         {
@@ -87,10 +77,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (first is BaseEdit) ((BaseEdit)first).Focus(); else if (first != null) first.Focus();
             return valid;
         }
-        public void RemoveControlError(Control control)
-        {
-            marks.SetError(control, "");
-        }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing)
@@ -99,6 +85,4 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             base.Dispose(disposing);
         }
     }
-
-    public enum ValidationMode { Manual, Auto }
 }

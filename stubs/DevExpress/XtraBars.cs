@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Ribbon;
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph, CaptionInMenu }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -26,7 +25,6 @@ namespace DevExpress.XtraBars
     {
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; private set; }
-        public bool BeginGroup { get; set; }
     }
 
     public class BarItem : Component
@@ -43,7 +41,6 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public Image Glyph { get; set; }
         public Image LargeGlyph { get; set; }
-        public string Hint { get; set; }
         public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
         public void PerformClick()
@@ -52,10 +49,9 @@ namespace DevExpress.XtraBars
         }
     }
 
+
     public class BarButtonItem : BarItem
     {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
     }
 
     public class BarItems : List<BarItem>
@@ -89,14 +85,6 @@ namespace DevExpress.XtraBars
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
-        public RibbonControl Ribbon { get; set; }
-        public string Name { get; set; }
-        public IList<BarItem> Items { get { return items; } }
-        public BarItemLink AddItem(BarItem item)
-        {
-            items.Add(item);
-            return new BarItemLink(item);
-        }
         public void AddItems(BarItem[] list)
         {
             items.AddRange(list);
@@ -119,7 +107,6 @@ namespace DevExpress.XtraBars
         {
             if (strip != null) { strip.Close(); strip.Dispose(); strip = null; }
         }
-        public bool Visible { get { return strip != null && strip.Visible; } }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing)
@@ -135,7 +122,6 @@ namespace DevExpress.XtraBars
         public PopupControlContainer() { Visible = false; BorderStyle = BorderStyle.FixedSingle; }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
         public void ShowPopup(Point screenPoint)
         {
             Control owner = Parent ?? (Control)FindForm();
@@ -179,16 +165,11 @@ namespace DevExpress.XtraBars.Alerter
         public bool AllowHotTrack { get; set; }
         public bool AutoHeight { get; set; }
         public bool ShowPinButton { get; set; }
-        public int AutoFormDelay { get; set; } = 3000;
         public AlertFormShowingEffect FormShowingEffect { get; set; }
         public void Show(Form owner, string caption, string text, Image image)
         {
-            var form = new AlertForm(caption, text, image, AppearanceCaption.Font, AppearanceText.Font, AutoFormDelay);
+            var form = new AlertForm(caption, text, image, AppearanceCaption.Font, AppearanceText.Font, 3000);
             form.Show();
-        }
-        public void Show(Form owner, string caption, string text)
-        {
-            Show(owner, caption, text, null);
         }
     }
 

@@ -52,10 +52,6 @@ namespace DevExpress.XtraEditors
         {
             return MessageBox.Show(text, caption);
         }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(text, caption, buttons, icon);
-        }
     }
 
     public class LabelControl : Label
@@ -127,7 +123,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public Image CaptionImage { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowCaption { get { return Text != ""; } set { if (!value) Text = ""; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -236,9 +231,7 @@ namespace DevExpress.XtraEditors
             var p = PropertiesCore;
             if (p.Appearance.Font != null) box.Font = p.Appearance.Font;
             box.ReadOnly = p.ReadOnly;
-            box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             if (p.PasswordChar != '\0') box.PasswordChar = p.PasswordChar;
-            box.UseSystemPasswordChar = p.UseSystemPasswordChar;
         }
         public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
     }
@@ -308,7 +301,6 @@ namespace DevExpress.XtraEditors
             get { return Properties.Items.IndexOf(EditValue); }
             set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
         }
-        public object SelectedItem { get { return SelectedIndex >= 0 ? EditValue : null; } }
     }
 
     /// <summary>
@@ -357,11 +349,6 @@ namespace DevExpress.XtraEditors
             if (row != null) return row[Properties.ValueMember];
             return TypeDescriptor.GetProperties(item)[Properties.ValueMember]?.GetValue(item);
         }
-        public object GetColumnValue(string fieldName)
-        {
-            var row = combo.SelectedItem as DataRowView;
-            return row == null ? null : row[fieldName];
-        }
     }
 
     public class CheckEdit : BaseEdit
@@ -405,7 +392,6 @@ namespace DevExpress.XtraEditors
             get { return check.Checked; }
             set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
         }
-        public CheckState CheckState { get { return check.CheckState; } }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
     }
 
@@ -477,7 +463,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Glyph, Combo, Ellipsis, Delete, OK, Close, Right, Left, Up, Down, DropDown }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
 
     public class EditorButton
     {
@@ -545,7 +530,6 @@ namespace DevExpress.XtraEditors.Repository
             AppearanceFocused = new AppearanceObject();
             AppearanceReadOnly = new AppearanceObject();
             DisplayFormat = new FormatInfo();
-            EditFormat = new FormatInfo();
         }
         protected void OnChanged() { Changed?.Invoke(); }
         public AppearanceObject Appearance { get; private set; }
@@ -554,7 +538,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceFocused { get; private set; }
         public AppearanceObject AppearanceReadOnly { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
-        public FormatInfo EditFormat { get; private set; }
         bool readOnly;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnChanged(); } }
         public bool AutoHeight { get; set; }
@@ -565,12 +548,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        int maxLength;
         char passwordChar;
-        bool useSystemPasswordChar;
-        public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
-        public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnChanged(); } }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -598,7 +577,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return dataSource; } set { dataSource = value; OnChanged(); } }
         public string DisplayMember { get { return displayMember; } set { displayMember = value; OnChanged(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value; OnChanged(); } }
-        public string NullText { get; set; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
@@ -607,7 +585,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
     }
 
     /// <summary>
@@ -633,11 +610,8 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.Utils
 {
-    public enum FormatType { None, Numeric, DateTime, Custom }
-
     public class FormatInfo
     {
         public string FormatString { get; set; }
-        public FormatType FormatType { get; set; }
     }
 }

@@ -41,10 +41,8 @@ namespace DevExpress.XtraGrid
             };
             Controls.Add(Table);
             RepositoryItems = new List<RepositoryItem>();
-            ViewCollection = new List<BaseView>();
         }
         public List<RepositoryItem> RepositoryItems { get; private set; }
-        public List<BaseView> ViewCollection { get; private set; }
         public GridView MainView
         {
             get { return mainView; }
@@ -65,7 +63,6 @@ namespace DevExpress.XtraGrid
                 return dataSource as DataView;
             }
         }
-        public bool UseEmbeddedNavigator { get; set; }
 
         /// <summary>The document that prints the visible columns and rows, page after page.</summary>
         public PrintDocument CreatePrintDocument()
@@ -114,35 +111,23 @@ namespace DevExpress.XtraGrid
         }
         public void BeginInit() { }
         public void EndInit() { mainView?.Bind(); }
-        public new void RefreshDataSource() { mainView?.Bind(); }
     }
 }
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
-    {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
-    }
-
     public class GridColumn : Component
     {
         bool visible;
         int visibleIndex = -1;
-        public GridColumn() { OptionsColumn = new OptionsColumn(); DisplayFormat = new FormatInfo(); AppearanceCell = new AppearanceObject(); AppearanceHeader = new AppearanceObject(); }
+        public GridColumn() { DisplayFormat = new FormatInfo(); }
         public string Caption { get; set; }
         public string FieldName { get; set; }
         public string Name { get; set; }
-        public int Width { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0) visibleIndex = 0; } }
         public int VisibleIndex { get { return visible ? visibleIndex : -1; } set { visibleIndex = value; visible = value >= 0; } }
         public RepositoryItem ColumnEdit { get; set; }
-        public OptionsColumn OptionsColumn { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
-        public AppearanceObject AppearanceCell { get; private set; }
-        public AppearanceObject AppearanceHeader { get; private set; }
-        internal DataGridViewColumn Shown { get; set; }
     }
 
     public class GridColumnCollection : List<GridColumn>
@@ -186,19 +171,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public class GridOptionsView
-    {
-        public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ColumnAutoWidth { get; set; } = true;
-    }
-
-    public class GridOptionsBehavior
-    {
-        public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
-    }
-
     /// <summary>
     /// The rows and columns of a GridControl. Columns with a RepositoryItemCheckEdit show check
     /// boxes; a click on one stores ValueChecked or ValueUnchecked in the row and raises the
@@ -207,16 +179,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         GridControl grid;
-        bool binding;
-        public GridView() { Columns = new GridColumnCollection(); OptionsView = new GridOptionsView(); OptionsBehavior = new GridOptionsBehavior(); }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
+        public GridView() { Columns = new GridColumnCollection(); }
         public GridColumnCollection Columns { get; private set; }
-        public GridOptionsView OptionsView { get; private set; }
-        public GridOptionsBehavior OptionsBehavior { get; private set; }
         public event RowClickEventHandler RowClick;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event EventHandler DoubleClick;
-        public event EventHandler FocusedRowChanged;
 
         internal void Attach(GridControl control)
         {
@@ -226,8 +192,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView t = control.Table;
             t.CellFormatting += CellFormatting;
             t.CellMouseClick += CellMouseClick;
-            t.CellMouseDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClick?.Invoke(this, EventArgs.Empty); };
-            t.CurrentCellChanged += (s, e) => { if (!binding) FocusedRowChanged?.Invoke(this, EventArgs.Empty); };
             Bind();
         }
 
@@ -235,35 +199,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (grid == null) return;
             DataGridView t = grid.Table;
-            DataView view = grid.View;
-            binding = true;
-            try
+            t.DataSource = null;
+            t.Columns.Clear();
+            foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
-                t.DataSource = null;
-                t.Columns.Clear();
-                IEnumerable<GridColumn> shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-                if (!Columns.Any() && view != null)
-                {
-                    shown = view.Table.Columns.Cast<DataColumn>().Where(c => c.DataType != typeof(byte[]))
-                        .Select(c => new GridColumn { FieldName = c.ColumnName, Caption = c.ColumnName, Visible = true }).ToList();
-                }
-                foreach (GridColumn column in shown)
-                {
-                    DataGridViewColumn cell;
-                    if (column.ColumnEdit is RepositoryItemCheckEdit)
-                        cell = new DataGridViewCheckBoxColumn { ReadOnly = true };
-                    else
-                        cell = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, ReadOnly = true };
-                    cell.HeaderText = column.Caption ?? column.FieldName;
-                    cell.Tag = column;
-                    cell.SortMode = DataGridViewColumnSortMode.NotSortable;
-                    if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString)) cell.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
-                    column.Shown = cell;
-                    t.Columns.Add(cell);
-                }
-                t.DataSource = view;
+                DataGridViewColumn cell;
+                if (column.ColumnEdit is RepositoryItemCheckEdit)
+                    cell = new DataGridViewCheckBoxColumn { ReadOnly = true };
+                else
+                    cell = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, ReadOnly = true };
+                cell.HeaderText = column.Caption ?? column.FieldName;
+                cell.Tag = column;
+                cell.SortMode = DataGridViewColumnSortMode.NotSortable;
+                if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString)) cell.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                t.Columns.Add(cell);
             }
-            finally { binding = false; }
+            t.DataSource = grid.View;
             if (t.Rows.Count > 0 && t.Columns.Count > 0) t.CurrentCell = t.Rows[0].Cells[0];
         }
 
@@ -296,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedRowHandle = e.RowIndex;
             var column = e.ColumnIndex >= 0 ? grid.Table.Columns[e.ColumnIndex].Tag as GridColumn : null;
             var check = column == null ? null : column.ColumnEdit as RepositoryItemCheckEdit;
-            if (check != null && e.Button == MouseButtons.Left && OptionsBehavior.Editable && column.OptionsColumn.AllowEdit)
+            if (check != null && e.Button == MouseButtons.Left)
             {
                 ToggleCheck(e.RowIndex, column);
                 return;
@@ -352,10 +303,5 @@ namespace DevExpress.XtraGrid.Views.Grid
             return row == null ? null : row.Row;
         }
 
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            DataRow row = GetDataRow(rowHandle);
-            return row == null ? null : row[fieldName];
-        }
     }
 }

@@ -82,13 +82,11 @@ namespace System.Data.OleDb
     public class OleDbException : Exception
     {
         public OleDbException(string message) : base(message) { }
-        public OleDbException(string message, Exception inner) : base(message, inner) { }
     }
 
     public sealed class OleDbParameter
     {
         public OleDbParameter() { Direction = ParameterDirection.Input; }
-        public OleDbParameter(string name, object value) : this() { ParameterName = name; Value = value; }
         public OleDbParameter(string name, OleDbType dbType) : this() { ParameterName = name; OleDbType = dbType; }
         public OleDbParameter(string name, OleDbType dbType, int size) : this(name, dbType) { Size = size; }
         public string ParameterName { get; set; }
@@ -135,8 +133,6 @@ namespace System.Data.OleDb
         public int Count { get { return list.Count; } }
         public OleDbParameter this[int index] { get { return list[index]; } }
         public OleDbParameter Add(OleDbParameter parameter) { list.Add(parameter); return parameter; }
-        public OleDbParameter Add(string name, OleDbType dbType) { return Add(new OleDbParameter(name, dbType)); }
-        public OleDbParameter AddWithValue(string name, object value) { return Add(new OleDbParameter(name, value)); }
         public void Clear() { list.Clear(); }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -144,12 +140,9 @@ namespace System.Data.OleDb
     public sealed class OleDbCommand : IDisposable
     {
         public OleDbCommand() { Parameters = new OleDbParameterCollection(); }
-        public OleDbCommand(string commandText) : this() { CommandText = commandText; }
-        public OleDbCommand(string commandText, OleDbConnection connection) : this(commandText) { Connection = connection; }
         public string CommandText { get; set; }
         public OleDbConnection Connection { get; set; }
         public OleDbParameterCollection Parameters { get; private set; }
-        public CommandType CommandType { get; set; }
 
         /// <summary>Access SQL as SQLite runs it.</summary>
         internal static string Translate(string sql)
@@ -170,15 +163,6 @@ namespace System.Data.OleDb
         public int ExecuteNonQuery()
         {
             using (SqliteCommand command = Prepare()) return command.ExecuteNonQuery();
-        }
-
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand command = Prepare())
-            {
-                object v = command.ExecuteScalar();
-                return v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue ? (object)(int)(long)v : v;
-            }
         }
 
         public void Dispose() { }

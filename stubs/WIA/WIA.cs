@@ -11,8 +11,7 @@ namespace WIA
 {
     public class Item
     {
-        internal Item(string file) { File = file; ItemID = Path.GetFileName(file); }
-        public string ItemID { get; private set; }
+        internal Item(string file) { File = file; }
         internal string File { get; private set; }
     }
 
@@ -27,8 +26,7 @@ namespace WIA
 
     public class Device
     {
-        internal Device(string folder, Item[] items) { DeviceID = folder; Items = new Items(items); }
-        public string DeviceID { get; private set; }
+        internal Device(Item[] items) { Items = new Items(items); }
         public Items Items { get; private set; }
     }
 
@@ -41,20 +39,11 @@ namespace WIA
     /// <summary>The picture a transfer gives.</summary>
     public class ImageFile
     {
-        readonly byte[] data;
         internal ImageFile(string file)
         {
-            data = System.IO.File.ReadAllBytes(file);
-            FileExtension = Path.GetExtension(file).TrimStart('.');
-            FileData = new Vector(data);
+            FileData = new Vector(System.IO.File.ReadAllBytes(file));
         }
-        public string FileExtension { get; private set; }
         public Vector FileData { get; private set; }
-        public void SaveFile(string fileName)
-        {
-            if (System.IO.File.Exists(fileName)) throw new COMException("The file exists.", unchecked((int)0x80070050));
-            System.IO.File.WriteAllBytes(fileName, data);
-        }
     }
 
     [ComVisible(true)]
@@ -70,7 +59,7 @@ namespace WIA
                 : Directory.GetFiles(folder).Where(f => pictures.Contains(Path.GetExtension(f).ToLowerInvariant()))
                     .OrderBy(f => f, StringComparer.Ordinal).Select(f => new Item(f)).ToArray();
             if (items.Length == 0) throw new COMException("No WIA device of the selected type is available.", NoDeviceAvailable);
-            return new Device(folder, items);
+            return new Device(items);
         }
 
         public object ShowTransfer(Item Item, string FormatID = "{00000000-0000-0000-0000-000000000000}", bool CancelError = false)
