@@ -113,6 +113,7 @@ namespace IOREG.Tests
                 }
                 finally
                 {
+                    foreach (string counter in Counters) File.Delete(counter);
                     Settings.Default.devskin = skin;
                     Settings.Default.Save();
                     UserLookAndFeel.Default.SkinName = skin;
