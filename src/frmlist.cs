@@ -26,8 +26,6 @@ namespace IOREG
         private SimpleButton btnedit;
         private DevExpress.XtraBars.Alerter.AlertControl alertControl1;
 
-        public frmlist() : this("Inward") { }
-
         protected frmlist(string en_type)
         {
             this.en_type = en_type;

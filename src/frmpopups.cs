@@ -10,7 +10,7 @@ namespace IOREG
     {
         private WebBrowser webBrowser1;
         private SimpleButton btnclose;
-        public readonly string pageurl;
+        private readonly string pageurl;
 
         public frmpopups(string baseurl, string campid)
         {

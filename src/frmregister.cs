@@ -30,8 +30,6 @@ namespace IOREG
         private GridView gridView1;
         private DevExpress.XtraBars.Alerter.AlertControl alertControl1;
 
-        public frmregister() : this("Inward") { }
-
         protected frmregister(string en_type)
         {
             this.en_type = en_type;

@@ -206,7 +206,7 @@ namespace IOREG
             this.groupControl3.Location = new Point(6, 172);
             this.groupControl3.Size = new Size(330, 250);
             this.groupControl3.Text = "Users (right click: edit, delete)";
-            CheckEdit_Columns(new RepositoryItemCheckEdit[] { this.check1, this.check2, this.check3, this.check4, this.check5 },
+            CheckColumns(new RepositoryItemCheckEdit[] { this.check1, this.check2, this.check3, this.check4, this.check5 },
                 new GridColumn[] { this.gridColumn3, this.gridColumn4, this.gridColumn5, this.gridColumn6, this.gridColumn7 },
                 new string[] { "per_view", "per_add", "per_edit", "per_delete", "per_print" },
                 new string[] { "View", "Add", "Edit", "Delete", "Print" });
@@ -393,7 +393,7 @@ namespace IOREG
             this.ResumeLayout(false);
         }
 
-        private static void CheckEdit_Columns(RepositoryItemCheckEdit[] checks, GridColumn[] columns, string[] fields, string[] captions)
+        private static void CheckColumns(RepositoryItemCheckEdit[] checks, GridColumn[] columns, string[] fields, string[] captions)
         {
             for (int i = 0; i < checks.Length; i++)
             {

@@ -540,8 +540,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; private set; }
         bool readOnly;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnChanged(); } }
-        public bool AutoHeight { get; set; }
-        public string Name { get; set; }
         public void BeginInit() { }
         public void EndInit() { OnChanged(); }
     }

@@ -123,7 +123,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn() { DisplayFormat = new FormatInfo(); }
         public string Caption { get; set; }
         public string FieldName { get; set; }
-        public string Name { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0) visibleIndex = 0; } }
         public int VisibleIndex { get { return visible ? visibleIndex : -1; } set { visibleIndex = value; visible = value >= 0; } }
         public RepositoryItem ColumnEdit { get; set; }
@@ -141,7 +140,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public abstract class BaseView : Component, ISupportInitialize
     {
         public GridControl GridControl { get; set; }
-        public string Name { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -64,7 +64,7 @@ namespace IOREG.Tests
         {
             Query("insert into user_mst (userid,`password`,inward,outward,division,backup,setting,inward_reg,outward_reg,summary_report) values (?,?,'0','0','0','0','0','0','0','0')", userid, "pw");
             string id = Query("select id from user_mst where userid=?", userid).Rows[0][0].ToString();
-            Query("insert into user_permission (userid,module_id,per_view,per_add,per_edit,per_delete,per_print) select " + int.Parse(id) + ",module_id,per_view,per_add,per_edit,per_delete,per_print from module_mst");
+            Query("insert into user_permission (userid,module_id,per_view,per_add,per_edit,per_delete,per_print) select ?,module_id,per_view,per_add,per_edit,per_delete,per_print from module_mst", int.Parse(id));
             return id;
         }
 
