@@ -270,9 +270,9 @@ public class dbop
                 url = dt.Rows[0]["smsapi"].ToString();
                 // The stored API URL is a template; for example
                 // "...?to=<<Mobile_Number>>&msg=<<Text_Message>>" has both markers replaced. The
-                // text is inserted without URL encoding.
-                url = url.Replace("<<Mobile_Number>>", mobile_no);
-                url = url.Replace("<<Text_Message>>", sms_text);
+                // number and the text are URL encoded.
+                url = url.Replace("<<Mobile_Number>>", Uri.EscapeDataString(mobile_no));
+                url = url.Replace("<<Text_Message>>", Uri.EscapeDataString(sms_text));
 
             WebRequest request = WebRequest.Create(url);
 

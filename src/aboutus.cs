@@ -36,11 +36,11 @@ namespace IOREG
             this.lbl_version.Text = "Version 10.0";
             this.lbl_company.Location = new Point(20, 82);
             this.lbl_company.Text = "Telderel";
-            this.btnclose.Location = new Point(250, 116);
+            this.btnclose.Location = new Point(290, 116);
             this.btnclose.Size = new Size(90, 28);
             this.btnclose.Text = "Close";
             this.btnclose.Click += new EventHandler(this.btnclose_Click);
-            this.ClientSize = new Size(360, 160);
+            this.ClientSize = new Size(400, 160);
             this.Controls.AddRange(new Control[] { this.lbl_name, this.lbl_version, this.lbl_company, this.btnclose });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -362,7 +362,13 @@ namespace IOREG
             // 
             // required fields
             // 
-            Require(this.dxValidationProvider2, this.txt_uid, this.txt_pwd1, this.txt_pwd2);
+            Require(this.dxValidationProvider2, this.txt_uid, this.txt_pwd1);
+            CompareAgainstControlValidationRule compareAgainstControlValidationRule1 = new CompareAgainstControlValidationRule();
+            compareAgainstControlValidationRule1.CompareControlOperator = CompareControlOperator.Equals;
+            compareAgainstControlValidationRule1.Control = this.txt_pwd1;
+            compareAgainstControlValidationRule1.ErrorText = "Password and Confirm Password do not match !";
+            compareAgainstControlValidationRule1.ErrorType = ErrorType.Critical;
+            this.dxValidationProvider2.SetValidationRule(this.txt_pwd2, compareAgainstControlValidationRule1);
             Require(this.dxValidationProvider3, this.txt_fdate, this.txt_tdate);
             Require(this.dxValidationProvider4, this.txt_days);
             // 

@@ -128,6 +128,7 @@ namespace IOREG
             this.gridControl1.Location = new Point(12, 64);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Size = new Size(576, 304);
+            this.groupControl1.Size = new Size(600, 380);
             this.groupControl1.Controls.AddRange(new Control[] { this.labelControl1, this.txt_fdate, this.labelControl2, this.txt_tdate, this.btnshow, this.btnprint, this.gridControl1 });
             this.groupControl1.Dock = DockStyle.Fill;
             this.groupControl1.Text = "Summary Report";

@@ -106,7 +106,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Dock = DockStyle.Top;
-            Height = 124;
+            Height = 136;
             Pages = new RibbonPageCollection(this);
             Items = new BarItems();
             Controls.Add(tabs);
@@ -133,8 +133,8 @@ namespace DevExpress.XtraBars.Ribbon
                 var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (RibbonPageGroup group in page.Groups)
                 {
-                    // Items stand in two rows, column after column, as small ribbon buttons do.
-                    var box = new GroupBox { Text = group.Text, Height = 88 };
+                    // Items stand in three rows, column after column, as small ribbon buttons do.
+                    var box = new GroupBox { Text = group.Text, Height = 104 };
                     var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = true };
                     int width = 12, column = 0, rows = 0;
                     foreach (BarItemLink link in group.ItemLinks)
@@ -143,7 +143,7 @@ namespace DevExpress.XtraBars.Ribbon
                         buttons.Controls.Add(control);
                         if (link.Item.Visibility == BarItemVisibility.Never) continue;
                         column = Math.Max(column, control.GetPreferredSize(Size.Empty).Width + control.Margin.Horizontal);
-                        if (++rows == 2) { width += column; column = 0; rows = 0; }
+                        if (++rows == 3) { width += column; column = 0; rows = 0; }
                     }
                     box.Width = Math.Max(width + column, 80);
                     box.Controls.Add(buttons);
@@ -174,7 +174,8 @@ namespace DevExpress.XtraBars.Ribbon
                 Image = item.LargeGlyph ?? item.Glyph,
                 TextImageRelation = TextImageRelation.ImageBeforeText,
                 AutoSize = true,
-                MinimumSize = new Size(60, 30),
+                MinimumSize = new Size(60, 24),
+                Margin = new Padding(3, 1, 3, 1),
                 FlatStyle = FlatStyle.Flat
             };
             button.FlatAppearance.BorderSize = 0;

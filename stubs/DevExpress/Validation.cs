@@ -33,6 +33,21 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
     }
 
+    public enum CompareControlOperator { None, Equals }
+
+    /// <summary>Accepts an editor's value only when it equals the value of another control.</summary>
+    public class CompareAgainstControlValidationRule : ValidationRuleBase
+    {
+        public CompareControlOperator CompareControlOperator { get; set; }
+        public Control Control { get; set; }
+        public override bool Validate(Control control, object value)
+        {
+            var edit = Control as BaseEdit;
+            object other = edit != null ? edit.EditValue : Control.Text;
+            return CompareControlOperator != CompareControlOperator.Equals || Convert.ToString(value) == Convert.ToString(other);
+        }
+    }
+
     public class DXValidationProvider : Component, ISupportInitialize
     {
         readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();

@@ -75,23 +75,28 @@ namespace DevExpress.XtraGrid
                 DataGridViewColumn[] columns = Table.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
                 Font font = Table.Font;
                 var bold = new Font(font, FontStyle.Bold);
-                float width = e.MarginBounds.Width / (float)Math.Max(columns.Length, 1);
-                float y = e.MarginBounds.Top;
+                // Mono's printer places text in points whatever the page unit, so a printed page
+                // is drawn in points (the margins are in hundredths of an inch).
+                float unit = 1;
+                if (!document.PrintController.IsPreview) { e.Graphics.PageUnit = GraphicsUnit.Point; unit = 0.72f; }
+                var margins = new RectangleF(e.MarginBounds.X * unit, e.MarginBounds.Y * unit, e.MarginBounds.Width * unit, e.MarginBounds.Height * unit);
+                float width = margins.Width / Math.Max(columns.Length, 1);
+                float y = margins.Top;
                 float line = font.GetHeight(e.Graphics) + 6;
                 var format = new StringFormat { Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap };
-                e.Graphics.DrawString(document.DocumentName, bold, Brushes.Black, e.MarginBounds.Left, y);
+                e.Graphics.DrawString(document.DocumentName, bold, Brushes.Black, margins.Left, y);
                 y += line * 1.5f;
                 for (int c = 0; c < columns.Length; c++)
-                    e.Graphics.DrawString(columns[c].HeaderText, bold, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, line), format);
+                    e.Graphics.DrawString(columns[c].HeaderText, bold, Brushes.Black, new RectangleF(margins.Left + c * width, y, width, line), format);
                 y += line;
-                e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, y - 2, e.MarginBounds.Right, y - 2);
-                while (next < Table.Rows.Count && y + line <= e.MarginBounds.Bottom)
+                e.Graphics.DrawLine(Pens.Black, margins.Left, y - 2, margins.Right, y - 2);
+                while (next < Table.Rows.Count && y + line <= margins.Bottom)
                 {
                     for (int c = 0; c < columns.Length; c++)
                     {
                         object value = Table.Rows[next].Cells[columns[c].Index].FormattedValue;
                         string text = value is bool ? ((bool)value ? "Yes" : "No") : Convert.ToString(value);
-                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, line), format);
+                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(margins.Left + c * width, y, width, line), format);
                     }
                     y += line;
                     next++;
@@ -101,11 +106,16 @@ namespace DevExpress.XtraGrid
             return document;
         }
 
-        /// <summary>Shows the rows in Windows Forms' print preview, from which they can be printed.</summary>
+        /// <summary>
+        /// Shows the rows in Windows Forms' print preview, whose Print button sends them to the
+        /// default printer (Mono's own button prints nothing).
+        /// </summary>
         public void ShowPrintPreview()
         {
             using (var preview = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 900, Height = 700 })
             {
+                foreach (ToolBar bar in preview.Controls.OfType<ToolBar>())
+                    bar.ButtonClick += (s, e) => { if (e.Button == bar.Buttons[0]) CreatePrintDocument().Print(); };
                 preview.ShowDialog(FindForm());
             }
         }
@@ -190,6 +200,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView t = control.Table;
             t.CellFormatting += CellFormatting;
             t.CellMouseClick += CellMouseClick;
+            t.CellPainting += CellPainting;
             Bind();
         }
 
@@ -203,7 +214,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 DataGridViewColumn cell;
                 if (column.ColumnEdit is RepositoryItemCheckEdit)
-                    cell = new DataGridViewCheckBoxColumn { ReadOnly = true };
+                    cell = new DataGridViewCheckBoxColumn { ReadOnly = true, CellTemplate = new CheckCell() };
                 else
                     cell = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, ReadOnly = true };
                 cell.HeaderText = column.Caption ?? column.FieldName;
@@ -213,6 +224,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.Columns.Add(cell);
             }
             t.DataSource = grid.View;
+            // Each column is as wide as its title and texts; where the grid is too narrow for all,
+            // the widest give way first, none below its title (Mono measures neither, and its grid
+            // cannot scroll to a last column that is not whole on the screen).
+            var columns = t.Columns.Cast<DataGridViewColumn>().ToArray();
+            int[] titles = columns.Select(c => TextRenderer.MeasureText(c.HeaderText, t.ColumnHeadersDefaultCellStyle.Font ?? t.Font).Width + 12).ToArray();
+            int[] widths = columns.Select((c, i) => c is DataGridViewCheckBoxColumn ? titles[i] : t.Rows.Cast<DataGridViewRow>()
+                .Select(r => TextRenderer.MeasureText(Convert.ToString(r.Cells[c.Index].FormattedValue), t.Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 12).DefaultIfEmpty(0).Max()).ToArray();
+            int widest = widths.Concat(titles).DefaultIfEmpty(0).Max(), room = t.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 2;
+            while (widest > 0 && columns.Select((c, i) => Math.Max(titles[i], Math.Min(widths[i], widest))).Sum() > room) widest -= 4;
+            for (int i = 0; i < columns.Length; i++) columns[i].MinimumWidth = Math.Max(titles[i], Math.Min(widths[i], widest));
+            t.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            t.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             if (t.Rows.Count > 0 && t.Columns.Count > 0) t.CurrentCell = t.Rows[0].Cells[0];
         }
 
@@ -223,20 +246,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataRowView row = GetRow(e.RowIndex) as DataRowView;
             if (column == null || row == null) return;
             object value = column.FieldName != null && row.Row.Table.Columns.Contains(column.FieldName) ? row[column.FieldName] : null;
-            var check = column.ColumnEdit as RepositoryItemCheckEdit;
-            if (check != null)
-            {
-                e.Value = value != null && check.ValueChecked != null && value.ToString() == check.ValueChecked.ToString();
-                e.FormattingApplied = true;
-                return;
-            }
-            if (CustomColumnDisplayText != null)
+            if (CustomColumnDisplayText != null && !(column.ColumnEdit is RepositoryItemCheckEdit))
             {
                 string text = e.Value == null ? "" : e.Value.ToString();
                 var args = new CustomColumnDisplayTextEventArgs(column, e.RowIndex, value, text);
                 CustomColumnDisplayText(this, args);
                 if (args.DisplayText != text) { e.Value = args.DisplayText; e.FormattingApplied = true; }
             }
+        }
+
+        /// <summary>Draws a text with "&amp;" whole (Mono's cells take it for a mnemonic).</summary>
+        void CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            string text = e.FormattedValue as string;
+            if (e.RowIndex < 0 || text == null || !text.Contains("&")) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         void CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -258,7 +286,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var check = (RepositoryItemCheckEdit)column.ColumnEdit;
             DataRowView row = (DataRowView)GetRow(rowHandle);
-            bool wasChecked = row[column.FieldName] != null && row[column.FieldName].ToString() == check.ValueChecked.ToString();
+            bool wasChecked = IsChecked(rowHandle, column);
             var editor = new CheckEdit();
             editor.Properties.ValueChecked = check.ValueChecked;
             editor.Properties.ValueUnchecked = check.ValueUnchecked;
@@ -270,6 +298,29 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Controls.Remove(editor);
             editor.Dispose();
             grid.Table.InvalidateRow(rowHandle);
+        }
+
+        /// <summary>Whether the row's field holds the check column's ValueChecked.</summary>
+        internal bool IsChecked(int rowHandle, GridColumn column)
+        {
+            var check = (RepositoryItemCheckEdit)column.ColumnEdit;
+            DataRowView row = GetRow(rowHandle) as DataRowView;
+            object value = row != null && column.FieldName != null && row.Row.Table.Columns.Contains(column.FieldName) ? row[column.FieldName] : null;
+            return value != null && check.ValueChecked != null && value.ToString() == check.ValueChecked.ToString();
+        }
+
+        /// <summary>
+        /// A check box cell whose value is read from its row (Mono draws a check box cell's own
+        /// value, not the formatted one).
+        /// </summary>
+        class CheckCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                var grid = DataGridView == null ? null : DataGridView.Parent as GridControl;
+                if (rowIndex < 0 || grid == null || grid.MainView == null) return base.GetValue(rowIndex);
+                return grid.MainView.IsChecked(rowIndex, (GridColumn)OwningColumn.Tag);
+            }
         }
 
         public int RowCount { get { return grid == null || grid.View == null ? 0 : grid.View.Count; } }

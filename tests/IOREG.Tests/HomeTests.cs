@@ -53,7 +53,7 @@ namespace IOREG.Tests
         }
 
         [Fact]
-        public void Closing_asks_and_makes_the_scheduled_copy_only_when_it_is_due()
+        public void Closing_asks_and_makes_the_scheduled_copy_only_when_it_is_due_or_overdue()
         {
             string data = Path.Combine(Application.StartupPath, "data");
             string backup = Path.Combine(Application.StartupPath, "Backup");
@@ -75,7 +75,7 @@ namespace IOREG.Tests
                     Ui.Pump();
                     Assert.False(File.Exists(copy));
 
-                    Database.Query("update settings set backup_type=?", "Daily");
+                    Database.Query("update settings set backup_type=?,last_backup=?", "Daily", DateTime.Today.AddDays(-3));
                     home = Ui.Home();
                     home.Close();
                     Ui.Pump();

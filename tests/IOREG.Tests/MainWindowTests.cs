@@ -80,7 +80,7 @@ namespace IOREG.Tests
         }
 
         [Fact]
-        public void The_ribbon_opens_about_quick_help_and_register_refuses_update_in_demo_and_applies_a_skin()
+        public void The_ribbon_shows_every_item_opens_about_quick_help_and_register_refuses_update_in_demo_and_applies_a_skin()
         {
             string skin = Settings.Default.devskin;
             Settings.Default.isfirst = false;
@@ -90,12 +90,26 @@ namespace IOREG.Tests
                 try
                 {
                     var home = Ui.Home();
+                    var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(home, "ribbonControl1");
+                    foreach (var item in ribbon.Items.Where(i => i.Visibility != DevExpress.XtraBars.BarItemVisibility.Never))
+                    {
+                        Control shown = home.Controls.Find(item.Name, true).Single();
+                        for (Control parent = shown.Parent; parent != null; parent = parent.Parent)
+                            Assert.True(parent.RectangleToScreen(parent.ClientRectangle).Contains(shown.RectangleToScreen(shown.ClientRectangle)), item.Name + " in " + parent);
+                    }
                     var opened = new System.Collections.Generic.List<string>();
-                    dialogs.OnForm = form => { opened.Add(form.GetType().Name + ":" + string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text))); form.Close(); };
+                    var cut = new System.Collections.Generic.List<string>();
+                    dialogs.OnForm = form =>
+                    {
+                        opened.Add(form.GetType().Name + ":" + string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        if (form is aboutus) cut.AddRange(form.Controls.Cast<Control>().Where(c => !form.ClientRectangle.Contains(c.Bounds)).Select(c => c.Text));
+                        form.Close();
+                    };
                     Ui.Item(home, "barbtn_about");
                     Ui.Item(home, "barbtn_qhelp");
                     Ui.Item(home, "barButtonRegister");
                     Assert.StartsWith("aboutus:IOREG - Inward Outward Register|Version 10.0|Telderel|", opened[0]);
+                    Assert.Empty(cut);
                     Assert.StartsWith("XtraFormHelp:", opened[1]);
                     Assert.StartsWith("frmspc:", opened[2]);
 

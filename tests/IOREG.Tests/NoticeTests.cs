@@ -89,11 +89,11 @@ namespace IOREG.Tests
             {
                 var form = Configure(servers, servers.SmtpPort);
                 Ui.Get<TextEdit>(form, "txt_mbno").EditValue = "9876543210";
-                Ui.Get<MemoEdit>(form, "txt_textmsg").EditValue = "Hello";
+                Ui.Get<MemoEdit>(form, "txt_textmsg").EditValue = "Keys & Locks";
                 Ui.Click(form, "btn_testsms");
                 Ui.Get<TextEdit>(form, "txt_testemail").EditValue = "boss@example.com";
                 Ui.Click(form, "btn_testemail");
-                Assert.Contains("SMS to=9876543210 msg=Hello", servers.Received);
+                Assert.Contains("SMS to=9876543210 msg=Keys & Locks", servers.Received);
                 Assert.Contains("MAIL from=office@example.com to=boss@example.com subject=Test message from IOREG software body=Hi, This is test message from IOREG software.", servers.Received);
                 Assert.Contains("Test E-mail successfully sended.", Ui.Alerts());
                 Assert.Empty(dialogs.Messages);

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,10 +37,26 @@ namespace IOREG.Tests
             Ui.Click(form, "btnshow");
         }
 
+        static string PdfText(string file)
+        {
+            var start = new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(start))
+                return process.StandardOutput.ReadToEnd();
+        }
+
         static string[] Column(Form form, string field)
         {
             GridView grid = Ui.Get<GridView>(form, "gridView1");
             return Enumerable.Range(0, grid.RowCount).Select(r => grid.GetDataRow(r)[field].ToString()).ToArray();
+        }
+
+        /// <summary>Whether the grid and all its columns lie inside the form.</summary>
+        static bool Fits(Form form)
+        {
+            var grid = Ui.Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            var table = (DataGridView)grid.Controls[0];
+            return form.ClientRectangle.Contains(form.RectangleToClient(grid.RectangleToScreen(grid.ClientRectangle)))
+                && table.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) <= table.ClientSize.Width;
         }
 
         [Fact]
@@ -58,8 +76,11 @@ namespace IOREG.Tests
                 Assert.Empty(Column(register, "number"));
 
                 Range(register, 0, 3);
+                Assert.True(Fits(register));
                 PrintPreviewDialog preview = null;
                 int pages = 0;
+                string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+                DateTime sent = DateTime.Now.AddSeconds(-1);
                 dialogs.OnForm = form =>
                 {
                     preview = (PrintPreviewDialog)form;
@@ -67,12 +88,19 @@ namespace IOREG.Tests
                     preview.Document.PrintController = printed;
                     preview.Document.Print();
                     pages = printed.GetPreviewPageInfo().Length;
+                    ToolBar bar = form.Controls.OfType<ToolBar>().Single();
+                    Ui.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
                     form.Close();
                 };
                 Ui.Click(register, "btnprint");
                 Assert.Equal(1, pages);
                 Assert.Equal("Inward Register", preview.Document.DocumentName);
                 Assert.Empty(dialogs.Messages);
+                // The default printer (cups-pdf) writes the printed page as a PDF.
+                string text = "";
+                Assert.True(Ui.WaitFor(() => Directory.Exists(pdfs) && new DirectoryInfo(pdfs).GetFiles("*.pdf").Where(f => f.LastWriteTime >= sent)
+                    .Any(f => (text = PdfText(f.FullName)).Contains("HO/2")), 60000), text);
+                Assert.Contains("Date", text);
             }
         }
 
@@ -108,6 +136,7 @@ namespace IOREG.Tests
                 Ui.Item(home, "barbtn_summaryreport");
                 var summary = home.MdiChildren.OfType<frmsummaryreport>().Single();
                 Range(summary, 1, 2);
+                Assert.True(Fits(summary));
                 Assert.Equal(new[] { "Branch|1|1|2", "Head Office|1|1|2", "Total|2|2|4" },
                     Ui.Get<DevExpress.XtraGrid.GridControl>(summary, "gridControl1").DataSource is DataTable t
                         ? t.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray() : null);

@@ -32,11 +32,11 @@ namespace IOREG.Tests
             Ui.Call(form, "gridView2_RowClick", users, new RowClickEventArgs(new MouseEventArgs(button, 1, 0, 0, 0), row));
         }
 
-        static void AddUser(frmsetting form, string userid, string password)
+        static void AddUser(frmsetting form, string userid, string password, string confirm = null)
         {
             Ui.Get<TextEdit>(form, "txt_uid").EditValue = userid;
             Ui.Get<TextEdit>(form, "txt_pwd1").EditValue = password;
-            Ui.Get<TextEdit>(form, "txt_pwd2").EditValue = password;
+            Ui.Get<TextEdit>(form, "txt_pwd2").EditValue = confirm ?? password;
             Ui.Click(form, "btn2");
         }
 
@@ -47,6 +47,8 @@ namespace IOREG.Tests
             using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes))
             {
                 var form = Open();
+                AddUser(form, "clerk", "m1", "m2");
+                Assert.Equal(0, Database.Query("select count(id) from user_mst where userid=?", "clerk").Rows[0][0]);
                 AddUser(form, "clerk", "pw1");
                 int id = (int)Database.Query("select id from user_mst where userid=?", "clerk").Rows[0][0];
                 Assert.Equal(13, Database.Query("select count(record_id) from user_permission where userid=? and per_view='0'", id).Rows[0][0]);
@@ -72,6 +74,13 @@ namespace IOREG.Tests
             }
         }
 
+        /// <summary>Whether the grid shows a tick in the row's check box under the caption.</summary>
+        static bool Ticked(GridView view, int row, string caption)
+        {
+            var table = (DataGridView)view.GridControl.Controls[0];
+            return (bool)table.Rows[row].Cells[table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == caption).Index].Value;
+        }
+
         [Fact]
         public void Clicking_a_user_shows_its_rights_and_a_ticked_right_is_stored_but_not_the_administrators()
         {
@@ -81,13 +90,16 @@ namespace IOREG.Tests
                 string id = Database.AddPlainUser();
                 var form = Open();
                 var grid = Ui.Get<DevExpress.XtraGrid.GridControl>(form, "grid1");
+                GridView rights = Ui.Get<GridView>(form, "gridView1");
                 ClickUser(form, "admin", MouseButtons.Left);
                 Assert.False(grid.Enabled);
+                Assert.True(Ticked(rights, 0, "Add"));
                 ClickUser(form, "clerk", MouseButtons.Left);
                 Assert.True(grid.Enabled);
-                GridView rights = Ui.Get<GridView>(form, "gridView1");
                 Assert.Equal("Inward Master", rights.GetDataRow(0)["module_name"]);
+                Assert.False(Ticked(rights, 0, "Add"));
                 rights.ToggleCheck(0, rights.Columns["per_add"]);
+                Assert.True(Ticked(rights, 0, "Add"));
                 Assert.Equal("1", Database.Query("select t1.per_add from user_permission as t1 inner join module_mst as t2 on t1.module_id=t2.module_id where t1.userid=? and t2.module_name=?", int.Parse(id), "Inward Master").Rows[0][0]);
 
                 GridView users = Ui.Get<GridView>(form, "gridView2");
