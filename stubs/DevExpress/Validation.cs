@@ -42,9 +42,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public Control Control { get; set; }
         public override bool Validate(Control control, object value)
         {
-            var edit = Control as BaseEdit;
-            object other = edit != null ? edit.EditValue : Control.Text;
-            return CompareControlOperator != CompareControlOperator.Equals || Convert.ToString(value) == Convert.ToString(other);
+            return CompareControlOperator != CompareControlOperator.Equals || Convert.ToString(value) == Convert.ToString(DXValidationProvider.ValueOf(Control));
         }
     }
 
@@ -76,9 +74,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             Control first = null;
             foreach (var pair in rules)
             {
-                var edit = pair.Key as BaseEdit;
-                object value = edit != null ? edit.EditValue : pair.Key.Text;
-                if (pair.Value.Validate(pair.Key, value))
+                if (pair.Value.Validate(pair.Key, ValueOf(pair.Key)))
                 {
                     marks.SetError(pair.Key, "");
                 }
@@ -91,6 +87,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             }
             if (first is BaseEdit) ((BaseEdit)first).Focus(); else if (first != null) first.Focus();
             return valid;
+        }
+        /// <summary>An editor's EditValue, another control's Text.</summary>
+        internal static object ValueOf(Control control)
+        {
+            var edit = control as BaseEdit;
+            return edit != null ? edit.EditValue : control.Text;
         }
         public void BeginInit() { }
         public void EndInit() { }

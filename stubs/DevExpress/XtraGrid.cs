@@ -317,9 +317,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             protected override object GetValue(int rowIndex)
             {
-                var grid = DataGridView == null ? null : DataGridView.Parent as GridControl;
-                if (rowIndex < 0 || grid == null || grid.MainView == null) return base.GetValue(rowIndex);
-                return grid.MainView.IsChecked(rowIndex, (GridColumn)OwningColumn.Tag);
+                if (rowIndex < 0) return base.GetValue(rowIndex);
+                return ((GridControl)DataGridView.Parent).MainView.IsChecked(rowIndex, (GridColumn)OwningColumn.Tag);
             }
         }
 
