@@ -9,8 +9,8 @@ using WIA;
 namespace IOREG
 {
     /// <summary>
-    /// Scans a page through WIA and puts the picture into the entry's picture box; with no
-    /// scanner it says so and closes.
+    /// Scans a page through WIA and puts the picture into the entry's picture box, closing with
+    /// DialogResult.OK; with no scanner it says so and closes.
     /// </summary>
     public class Scanner : XtraForm
     {
@@ -43,7 +43,7 @@ namespace IOREG
             lblstatus.Refresh();
             ImageFile image = (ImageFile)dialog.ShowTransfer(device.Items[1], "{B96B3CAF-0728-11D3-9D7B-0000F81EF32E}", true);
             owner.pictureEdit1.Image = Image.FromStream(new MemoryStream((byte[])image.FileData.BinaryData));
-            this.Close();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btncancel_Click(object sender, EventArgs e)

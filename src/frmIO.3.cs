@@ -124,7 +124,10 @@ namespace IOREG
             // is re-enabled only if ShowDialog returns normally.
             this.Enabled = false;
             Scanner p = new Scanner(this);
-            p.ShowDialog();
+            if (p.ShowDialog() == DialogResult.OK)
+            {
+                arrImage = imageToByteArray(pictureEdit1.Image);
+            }
             this.Enabled = true;
 
         }

@@ -129,7 +129,7 @@ namespace IOREG.Tests
         }
 
         [Fact]
-        public void A_scanned_page_shows_in_the_picture_box_and_no_scanner_is_said()
+        public void A_scanned_page_shows_in_the_picture_box_is_saved_and_no_scanner_is_said()
         {
             using (var db = new Database())
             using (var dialogs = new Dialogs())
@@ -153,6 +153,9 @@ namespace IOREG.Tests
                 }
                 Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Ui.Get<PictureEdit>(io, "pictureEdit1").Image).GetPixel(5, 5).ToArgb());
                 Assert.True(io.Enabled);
+                Ui.Click(io, "btnsave");
+                byte[] saved = (byte[])Database.Query("select attach_file from inward_outward_mst where attention_to=?", "Ravi").Rows[0][0];
+                using (var page = new Bitmap(new MemoryStream(saved))) Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(5, 5).ToArgb());
             }
         }
     }
