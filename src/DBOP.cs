@@ -19,8 +19,8 @@ using System.Web.Script.Serialization;
 using Microsoft.Win32;
 
 /// <summary>
-/// Static helper that shares one OleDb connection and one command object across the whole
-/// application, so callers must not run two queries at the same time.
+/// Static helper that shares one OleDb connection across the whole application and keeps one
+/// command object for each thread, so a query on a worker thread leaves the UI thread's alone.
 /// </summary>
 public class dbop
 {
@@ -49,7 +49,8 @@ public class dbop
     public static string datapath;
     public static string company="", website = "", email="", phone="", address="",uid;
 
-    public static OleDbCommand Cmd = new OleDbCommand();
+    [ThreadStatic]
+    public static OleDbCommand Cmd;
     static OleDbConnection mOdbcCon = null;
 
     internal static bool ConnectionOpen()
@@ -102,11 +103,13 @@ public class dbop
     }
 
     /// <summary>
-    /// Reuses the shared Cmd and clears its parameters, so a command returned earlier gets the new
-    /// query text and loses its parameters.
+    /// Reuses this thread's Cmd, creating it on the thread's first query, and clears its
+    /// parameters, so a command returned earlier on the same thread gets the new query text and
+    /// loses its parameters.
     /// </summary>
     public static OleDbCommand SetCommand(string query)
     {
+        if (Cmd == null) Cmd = new OleDbCommand();
         Cmd.Parameters.Clear();
         Cmd.Connection = GetCon();
         Cmd.CommandText = query;
@@ -125,7 +128,7 @@ public class dbop
     }
 
     /// <summary>
-    /// Runs whatever query is currently set on the shared Cmd; any failure yields an empty table
+    /// Runs whatever query is currently set on this thread's Cmd; any failure yields an empty table
     /// rather than an exception.
     /// </summary>
     public static DataTable GetTable()

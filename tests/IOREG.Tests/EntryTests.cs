@@ -1,3 +1,4 @@
+extern alias ioreg;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -5,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using IOREG;
 using Xunit;
+using OleDbType = ioreg::System.Data.OleDb.OleDbType;
 
 namespace IOREG.Tests
 {
@@ -127,6 +129,21 @@ namespace IOREG.Tests
                 frmIO io2 = OpenNew(inward);
                 Assert.Equal("Extra Field 1", Ui.Get<LabelControl>(io2, "lbl1").Text);
                 Assert.True(Ui.Get<ComboBoxEdit>(io2, "cmb_ext1").Enabled);
+            }
+        }
+
+        [Fact]
+        public void A_query_on_another_thread_leaves_the_command_being_built_on_this_one()
+        {
+            using (new Database())
+            {
+                Database.Query("insert into division_mst (division_nm,prefix,start_no) values (?,?,?)", "Head Office", "HO/", 1);
+                var cmd = dbop.SetCommand("select prefix from division_mst where division_nm=?");
+                dbop.AddInParameter(cmd, "@division_nm", OleDbType.VarChar, "Head Office");
+                var worker = new System.Threading.Thread(() => dbop.SetCommand("select * from settings"));
+                worker.Start();
+                worker.Join();
+                Assert.Equal("HO/", dbop.GetTable().Rows.Cast<DataRow>().Single()[0]);
             }
         }
 
