@@ -415,7 +415,7 @@ namespace IOREG
                 dt2 = dbop.GetTable();
                 if (dt2.Rows.Count > 0)
                 {
-                    if (dt2.Rows[0]["inout_no"] != null)
+                    if (dt2.Rows[0]["inout_no"] != DBNull.Value)
                     {
                         txt_in1.EditValue = dt2.Rows[0]["prefix"].ToString();
                         // When editing, the stored number is kept and only the prefix is refreshed

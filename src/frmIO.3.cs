@@ -52,18 +52,19 @@ namespace IOREG
         #region IMAGE
         private void btn_browse_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            // A cancelled dialog keeps the attachment as it was.
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             String fileName = openFileDialog1.FileName;
             if (fileName == "")
             {
                 return;
             }
-            // A cancelled dialog leaves FileName at its previous value, so only an empty name
-            // stops here and a cancel after an earlier pick goes on with that earlier file.
             FileInfo fii = new FileInfo(fileName);
-            // Extension keeps its case, so ".PDF" goes to the image branch and is loaded as a
-            // picture instead of being stored as raw bytes.
-            if (fii.Extension == ".pdf")
+            // Lower-casing makes ".PDF" a PDF too.
+            if (fii.Extension.ToLower() == ".pdf")
             {
                 // For a PDF the preview box shows a fixed icon while arrImage holds the file
                 // bytes, so the picture on screen and the stored data differ.
@@ -71,11 +72,12 @@ namespace IOREG
                 arrImage = File.ReadAllBytes(fileName);
             }
             else {
+                Image shown = pictureEdit1.Image;
                 pictureEdit1.LoadImage();
-                if (pictureEdit1.Image != null)
+                if (pictureEdit1.Image != null && pictureEdit1.Image != shown)
                 {
-                    // Replaces any earlier attachment; if the user cancels LoadImage and Image
-                    // stays set, the previous image is encoded again.
+                    // Replaces any earlier attachment; a cancelled LoadImage leaves Image as it
+                    // was and the attachment with it.
                     arrImage = imageToByteArray(pictureEdit1.Image);
                 }
             }
@@ -134,12 +136,15 @@ namespace IOREG
 
         private void barButtonPDF_ItemClick(object sender, ItemClickEventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             String fileName = openFileDialog1.FileName; 
             if (fileName != "")
             {
                 FileInfo fii = new FileInfo(fileName);
-                // Lower-casing makes ".PDF" accepted here, unlike in btn_browse_Click.
+                // Lower-casing makes ".PDF" accepted here, as in btn_browse_Click.
                 if (fii.Extension.ToLower() == ".pdf")
                 {
                     pictureEdit1.Image = global::IOREG.Properties.Resources.pdf;
@@ -163,15 +168,16 @@ namespace IOREG
 
         private void barButtonImage_ItemClick(object sender, ItemClickEventArgs e)
         {
+            Image shown = pictureEdit1.Image;
             pictureEdit1.LoadImage();
-            if (pictureEdit1.Image != null)
+            if (pictureEdit1.Image != null && pictureEdit1.Image != shown)
             {
                 arrImage = imageToByteArray(pictureEdit1.Image);
             }
         }
         /// <summary>
         /// Only ArgumentException is treated as invalid; other exceptions from the stream
-        /// propagate. The decoded image is not disposed.
+        /// propagate.
         /// </summary>
         public static bool IsValidImage(byte[] bytes)
         {
@@ -179,7 +185,7 @@ namespace IOREG
             {
                 using (var ms = new MemoryStream(bytes))
                 {
-                    Image.FromStream(ms);
+                    Image.FromStream(ms).Dispose();
                 }
             }
             catch (ArgumentException)

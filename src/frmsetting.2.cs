@@ -110,7 +110,7 @@ namespace IOREG
                 dbop.AddInParameter(upd, "@extcap9", OleDbType.VarChar, out_txt9.EditValue);
                 dbop.AddInParameter(upd, "@extcap10", OleDbType.VarChar, out_txt10.EditValue);
                 dbop.AddInParameter(upd, "@type", OleDbType.VarChar, "Outward");
-                recordInserted = dbop.dml();
+                recordInserted &= dbop.dml();
             }
             else
             {
@@ -126,12 +126,16 @@ namespace IOREG
                 dbop.AddInParameter(upd, "@extcap9", OleDbType.VarChar, out_txt9.EditValue);
                 dbop.AddInParameter(upd, "@extcap10", OleDbType.VarChar, out_txt10.EditValue);
                 dbop.AddInParameter(upd, "@type", OleDbType.VarChar, "Outward");
-                recordInserted = dbop.dml();
+                recordInserted &= dbop.dml();
             }
 
 
             fillcaption();
-            alertControl1.Show(this, "Saved", "Caption saved successfully", Properties.Resources.info_32x32);
+            // Both the inward and the outward captions must have been written.
+            if (recordInserted)
+                alertControl1.Show(this, "Saved", "Caption saved successfully", Properties.Resources.info_32x32);
+            else
+                MessageBox.Show("Error !", "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             try {
                 SplashScreenManager.CloseForm();

@@ -22,10 +22,13 @@ namespace IOREG
 		private OleDbCommand cmd;
 		private IContainer components = null;
 		/// <summary>
-		/// Holds the template_id of the template open in either panel. It is shared by the e-mail
-		/// and SMS tabs, and 0 means none.
+		/// Holds the template_id of the template open in the e-mail panel, and 0 means none.
 		/// </summary>
 		public int editid = 0;
+		/// <summary>
+		/// Holds the template_id of the template open in the SMS panel, and 0 means none.
+		/// </summary>
+		public int smseditid = 0;
 		private GroupControl gp_main;
 		private XtraTabControl xtraTabControl1;
 		private XtraTabPage xtraTabPage1;
@@ -384,14 +387,14 @@ namespace IOREG
 			dataTable = dbop.GetTable();
 			if (dataTable.Rows.Count > 0)
 			{
-				// editid is the template_id that the matching save button later updates. If no row
-				// matches the name and type, editid keeps its previous value and neither panel
-				// changes.
-				this.editid = int.Parse(dataTable.Rows[0]["template_id"].ToString());
 				// Only the exact type "E-mail" fills the e-mail panel. Any other type string is
 				// treated as SMS.
 				if (temp_type == "E-mail")
 				{
+					// editid (smseditid for SMS) is the template_id that the matching save button
+					// later updates. If no row matches the name and type, it keeps its previous
+					// value and neither panel changes.
+					this.editid = int.Parse(dataTable.Rows[0]["template_id"].ToString());
 					this.txt_emailtemp.EditValue = dataTable.Rows[0]["temp_name"].ToString();
 					this.txt_subject.EditValue = dataTable.Rows[0]["temp_subject"].ToString();
 					this.txt_emailbody.EditValue = dataTable.Rows[0]["temp_body"].ToString();
@@ -402,6 +405,7 @@ namespace IOREG
 					this.groupControl6.Enabled = true;
 					return;
 				}
+				this.smseditid = int.Parse(dataTable.Rows[0]["template_id"].ToString());
 				this.txt_smstemp.EditValue = dataTable.Rows[0]["temp_name"].ToString();
 				this.txt_smsbody.EditValue = dataTable.Rows[0]["temp_body"].ToString();
 				this.chk_smstemp.EditValue = dataTable.Rows[0]["temp_onoff"].ToString();
@@ -718,7 +722,7 @@ namespace IOREG
 				this.cmd = dbop.SetCommand("update template_mst set temp_body=?,temp_onoff=? where template_id=?");
 				dbop.AddInParameter(this.cmd, "@temp_body", OleDbType.LongVarChar, this.txt_smsbody.EditValue.ToString());
 				dbop.AddInParameter(this.cmd, "@temp_onoff", OleDbType.VarChar, this.chk_smstemp.EditValue.ToString());
-				dbop.AddInParameter(this.cmd, "@template_id", OleDbType.Integer, this.editid);
+				dbop.AddInParameter(this.cmd, "@template_id", OleDbType.Integer, this.smseditid);
 				bool flag = dbop.dml();
 				if (flag)
 				{
@@ -771,7 +775,7 @@ namespace IOREG
 		/// </summary>
 		private void btn_smscancel_Click(object sender, EventArgs e)
 		{
-			this.editid = 0;
+			this.smseditid = 0;
 			this.txt_smstemp.EditValue = "";
 			this.txt_smsbody.EditValue = "";
 			this.chk_smstemp.Checked = false;

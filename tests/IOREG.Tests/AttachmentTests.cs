@@ -87,6 +87,9 @@ namespace IOREG.Tests
                 io = NewEntry(list, "Sita");
                 dialogs.FileToOpen = Write(db, "parcel.pdf", Pdf());
                 Ui.Call(io, "barButtonPDF_ItemClick", null, null);
+                // A cancelled picture keeps the PDF.
+                dialogs.Files.Enqueue("");
+                Ui.Call(io, "barButtonImage_ItemClick", null, null);
                 Ui.Click(io, "btnsave");
                 io.Close();
                 dialogs.FileToOpen = null;
@@ -106,6 +109,14 @@ namespace IOREG.Tests
                 Ui.Click(io, "btnpreview");
                 var viewer = Application.OpenForms.OfType<photoviewer>().Last();
                 Assert.Equal(1, Ui.Get<DevExpress.XtraPdfViewer.PdfViewer>(viewer, "pdfViewer1").PageCount);
+
+                // Browse, then a cancelled picture: the placeholder is not stored.
+                io = NewEntry(list, "Mohan");
+                dialogs.Files.Enqueue(Png(db, "photo.png", Color.Green));
+                dialogs.Files.Enqueue("");
+                Ui.Click(io, "btn_browse");
+                Ui.Click(io, "btnsave");
+                Assert.Equal(DBNull.Value, Database.Query("select attach_file from inward_outward_mst where attention_to=?", "Mohan").Rows[0][0]);
                 Assert.Empty(dialogs.Messages);
             }
         }

@@ -52,6 +52,11 @@ namespace IOREG.Tests
                 Assert.Equal("2", Ui.Get<TextEdit>(io, "txt_no").Text);
                 Ui.Click(io, "btnsave");
                 Assert.Equal(2, Ui.Get<GridView>(list, "gridView1").RowCount);
+
+                // The latest entry has no number: the division's start_no is offered.
+                Database.Query("insert into inward_outward_mst (en_type,division) values (?,?)", "Inward", 1);
+                Fill(io, 1, "Mohan");
+                Assert.Equal("100", Ui.Get<TextEdit>(io, "txt_in2").Text);
                 Assert.Empty(dialogs.Messages);
             }
         }

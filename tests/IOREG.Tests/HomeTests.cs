@@ -63,7 +63,7 @@ namespace IOREG.Tests
             try
             {
                 using (new Database())
-                using (var dialogs = new Dialogs(DialogResult.No, DialogResult.Yes, DialogResult.Yes))
+                using (var dialogs = new Dialogs(DialogResult.No, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes))
                 {
                     string copy = Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy"), "data", "marker.txt");
                     Database.Query("insert into settings (auto_backup,backup_type,no_of_day,last_backup) values (?,?,?,?)", "1", "Weekly", 7, DateTime.Today.AddDays(-1));
@@ -75,13 +75,22 @@ namespace IOREG.Tests
                     Ui.Pump();
                     Assert.False(File.Exists(copy));
 
+                    // A copy that fails (a file stands where its folder goes) is tried again at the next close.
                     Database.Query("update settings set backup_type=?,last_backup=?", "Daily", DateTime.Today.AddDays(-3));
+                    Directory.CreateDirectory(backup);
+                    File.WriteAllText(Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy")), "");
+                    home = Ui.Home();
+                    home.Close();
+                    Ui.Pump();
+                    Assert.Equal(DateTime.Today.AddDays(-3), Database.Query("select last_backup from settings").Rows[0][0]);
+                    File.Delete(Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy")));
+
                     home = Ui.Home();
                     home.Close();
                     Ui.Pump();
                     Assert.True(File.Exists(copy));
                     Assert.Equal(DateTime.Today, Database.Query("select last_backup from settings").Rows[0][0]);
-                    Assert.Equal(new[] { "Are you sure?", "Are you sure?", "Are you sure?" }, dialogs.Messages);
+                    Assert.Equal(new[] { "Are you sure?", "Are you sure?", "Are you sure?", "Are you sure?" }, dialogs.Messages);
                 }
             }
             finally

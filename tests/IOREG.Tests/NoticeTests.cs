@@ -130,6 +130,19 @@ namespace IOREG.Tests
                 Assert.Equal("Sent: " + parameter, Database.Query("select temp_body from template_mst where temp_name=?", "Document/Parcel Sent SMS - To Party").Rows[0][0]);
                 Assert.Contains("SMS template successfully saved.", Ui.Alerts());
 
+                // An e-mail template saved after an SMS template was opened is saved in its own row.
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
+                Ui.Pump();
+                Ui.Click(form, "btn_email1");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+                Ui.Pump();
+                Ui.Click(form, "btn_sms1");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
+                Ui.Pump();
+                Ui.Get<TextEdit>(form, "txt_subject").EditValue = "Received today";
+                Ui.Click(form, "btn_emailsave");
+                Assert.Equal(new object[] { "Received today", "" }, Database.Query("select temp_subject from template_mst where temp_name in (?,?) order by template_id", "Document/Parcel Received E-mail - From Party", "Document/Parcel Received SMS - From Party").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+
                 dbop.uid = Database.AddPlainUser();
                 tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
                 Ui.Pump();

@@ -92,6 +92,8 @@ namespace IOREG.Tests
         readonly HashSet<Form> handled = new HashSet<Form>();
         /// <summary>A file dialog that opens is answered with this file.</summary>
         public string FileToOpen;
+        /// <summary>File dialogs that open are answered with these first, in turn; "" cancels one.</summary>
+        public readonly Queue<string> Files = new Queue<string>();
 
         public Dialogs(params DialogResult[] answers)
         {
@@ -110,10 +112,11 @@ namespace IOREG.Tests
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     form.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                 }
-                else if (form.GetType().Name == "DialogForm" && FileToOpen != null)
+                else if (form.GetType().Name == "DialogForm" && (Files.Count > 0 || FileToOpen != null))
                 {
-                    form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileToOpen;
-                    form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    string file = Files.Count > 0 ? Files.Dequeue() : FileToOpen;
+                    form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    form.Controls.OfType<Button>().First(b => b.Text == (file == "" ? "Cancel" : "Open")).PerformClick();
                 }
                 else if (form.Modal && OnForm != null && handled.Add(form))
                 {
