@@ -77,13 +77,14 @@ namespace IOREG.Tests
 
                     // A copy that fails (a file stands where its folder goes) is tried again at the next close.
                     Database.Query("update settings set backup_type=?,last_backup=?", "Daily", DateTime.Today.AddDays(-3));
+                    string blocked = Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy"));
                     Directory.CreateDirectory(backup);
-                    File.WriteAllText(Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy")), "");
+                    File.WriteAllText(blocked, "");
                     home = Ui.Home();
                     home.Close();
                     Ui.Pump();
                     Assert.Equal(DateTime.Today.AddDays(-3), Database.Query("select last_backup from settings").Rows[0][0]);
-                    File.Delete(Path.Combine(backup, "Backup - " + DateTime.Now.ToString("ddMMyyyy")));
+                    File.Delete(blocked);
 
                     home = Ui.Home();
                     home.Close();
