@@ -20,9 +20,8 @@ namespace IOREG
         #region Arely code
         private void cmb_ext9_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
             // Enter moves focus to the next control in tab order.
-            if (key == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             
@@ -30,8 +29,7 @@ namespace IOREG
         }
         private void cmb_ext10_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter on the last field saves instead of moving on.
                 btnsave_Click(sender, e);
@@ -202,8 +200,7 @@ namespace IOREG
         #region Textbox key down tab to next
         private void txt_mbno_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -211,8 +208,7 @@ namespace IOREG
 
         private void txt_email_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -221,8 +217,7 @@ namespace IOREG
 
         private void txt_in2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
 

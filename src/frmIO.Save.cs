@@ -488,13 +488,12 @@ namespace IOREG
         }
 
         /// <summary>
-        /// Key code 13 is Enter. It moves focus to the next control, as Tab does, so data can be
-        /// keyed in without the mouse.
+        /// Enter moves focus to the next control, as Tab does, so data can be keyed in without the
+        /// mouse.
         /// </summary>
         private void inward_date_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -502,8 +501,7 @@ namespace IOREG
 
         private void cmb_division_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -511,8 +509,7 @@ namespace IOREG
 
         private void cmb_atten_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -520,8 +517,7 @@ namespace IOREG
 
         private void cmb_company_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -529,8 +525,7 @@ namespace IOREG
 
         private void cmb_from_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -538,8 +533,7 @@ namespace IOREG
 
         private void cmb_city_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -547,8 +541,7 @@ namespace IOREG
 
         private void cmb_receiver_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -556,8 +549,7 @@ namespace IOREG
 
         private void cmb_content_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -565,8 +557,7 @@ namespace IOREG
 
         private void cmb_delitype_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -574,8 +565,7 @@ namespace IOREG
 
         private void cmb_ext1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -583,8 +573,7 @@ namespace IOREG
 
         private void cmb_ext2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -592,8 +581,7 @@ namespace IOREG
 
         private void cmb_ext3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -601,8 +589,7 @@ namespace IOREG
 
         private void cmb_ext4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -610,8 +597,7 @@ namespace IOREG
 
         private void cmb_ext5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -619,8 +605,7 @@ namespace IOREG
 
         private void cmb_ext6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -628,8 +613,7 @@ namespace IOREG
 
         private void cmb_ext7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -637,8 +621,7 @@ namespace IOREG
 
         private void cmb_ext8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key = e.KeyChar;
-            if (key == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }

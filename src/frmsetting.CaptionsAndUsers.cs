@@ -247,9 +247,7 @@ namespace IOREG
 
         private void txt_uid_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -257,9 +255,7 @@ namespace IOREG
 
         private void txt_pwd1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -267,9 +263,7 @@ namespace IOREG
 
         private void txt_pwd2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -281,9 +275,7 @@ namespace IOREG
 
         private void in_txt1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -291,9 +283,7 @@ namespace IOREG
 
         private void in_txt2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -301,9 +291,7 @@ namespace IOREG
 
         private void in_txt3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -311,9 +299,7 @@ namespace IOREG
 
         private void in_txt4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -321,9 +307,7 @@ namespace IOREG
 
         private void in_txt5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -331,9 +315,7 @@ namespace IOREG
 
         private void in_txt6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -341,9 +323,7 @@ namespace IOREG
 
         private void in_txt7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -351,9 +331,7 @@ namespace IOREG
 
         private void in_txt8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -361,9 +339,7 @@ namespace IOREG
 
         private void in_txt9_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -371,9 +347,7 @@ namespace IOREG
 
         private void out_txt1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -381,9 +355,7 @@ namespace IOREG
 
         private void out_txt2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -391,9 +363,7 @@ namespace IOREG
 
         private void out_txt3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -401,9 +371,7 @@ namespace IOREG
 
         private void out_txt4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -411,9 +379,7 @@ namespace IOREG
 
         private void out_txt5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -421,9 +387,7 @@ namespace IOREG
 
         private void out_txt6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -431,9 +395,7 @@ namespace IOREG
 
         private void out_txt7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -441,9 +403,7 @@ namespace IOREG
 
         private void out_txt8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -451,9 +411,7 @@ namespace IOREG
 
         private void out_txt9_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -461,9 +419,7 @@ namespace IOREG
 
         private void out_txt10_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }
@@ -471,9 +427,7 @@ namespace IOREG
 
         private void in_txt10_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int chk;
-            chk = e.KeyChar;
-            if (chk == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProcessTabKey(true);
             }

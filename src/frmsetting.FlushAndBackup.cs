@@ -322,10 +322,8 @@ namespace IOREG
 
         private void txt_fdate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = (int)e.KeyChar;
-
-            // Character 13 is Enter; it moves focus to the next control like Tab.
-            if (num == 13)
+            // Enter moves focus to the next control like Tab.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 base.ProcessTabKey(true);
             }
@@ -333,9 +331,7 @@ namespace IOREG
 
         private void txt_tdate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = (int)e.KeyChar;
-
-            if (num == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 base.ProcessTabKey(true);
             }
@@ -343,9 +339,7 @@ namespace IOREG
 
         private void cmb_backup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = (int)e.KeyChar;
-
-            if (num == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 base.ProcessTabKey(true);
             }
@@ -353,9 +347,7 @@ namespace IOREG
 
         private void chk_flush_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = (int)e.KeyChar;
-
-            if (num == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 base.ProcessTabKey(true);
             }

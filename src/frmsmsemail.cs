@@ -784,64 +784,56 @@ namespace IOREG
 		}
 		private void txt_mbno_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void txt_email_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void txt_password_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void txt_smtpserver_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void txt_smtpport_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void chk_ssl_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void chk_email_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
 		}
 		private void txt_testemail_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				base.ProcessTabKey(true);
 			}
