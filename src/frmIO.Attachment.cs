@@ -17,7 +17,7 @@ namespace IOREG
 {
     public partial class frmIO : DevExpress.XtraEditors.XtraForm
     {
-        #region Arely code
+        #region Enter on the last extra fields
         private void cmb_ext9_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter moves focus to the next control in tab order.

@@ -141,10 +141,10 @@ namespace IOREG
         /// <summary>
         /// Keeps the outward list form that opened this one; frminward stays null on this path.
         /// </summary>
-        public frmIO(frm_outward frminward, string entry_type, int editid)
+        public frmIO(frm_outward frmoutward, string entry_type, int editid)
         {
             InitializeComponent();
-            this.frmoutward = frminward;
+            this.frmoutward = frmoutward;
             this.en_type = entry_type;
             this.editid = editid;
             this.m_oWorker = new BackgroundWorker();

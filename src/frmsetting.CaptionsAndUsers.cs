@@ -487,7 +487,7 @@ namespace IOREG
             }
 
             OleDbCommand upd = dbop.SetCommand("update user_permission set per_add=? where record_id=?");
-            dbop.AddInParameter(upd, "@per_view", OleDbType.VarChar, tag);
+            dbop.AddInParameter(upd, "@per_add", OleDbType.VarChar, tag);
             dbop.AddInParameter(upd, "@record_id", OleDbType.Integer, recordid);
 
             bool recordupdated = dbop.dml();
@@ -515,7 +515,7 @@ namespace IOREG
             }
 
             OleDbCommand upd = dbop.SetCommand("update user_permission set per_edit=? where record_id=?");
-            dbop.AddInParameter(upd, "@per_view", OleDbType.VarChar, tag);
+            dbop.AddInParameter(upd, "@per_edit", OleDbType.VarChar, tag);
             dbop.AddInParameter(upd, "@record_id", OleDbType.Integer, recordid);
 
             bool recordupdated = dbop.dml();
@@ -543,7 +543,7 @@ namespace IOREG
             }
 
             OleDbCommand upd = dbop.SetCommand("update user_permission set per_delete=? where record_id=?");
-            dbop.AddInParameter(upd, "@per_view", OleDbType.VarChar, tag);
+            dbop.AddInParameter(upd, "@per_delete", OleDbType.VarChar, tag);
             dbop.AddInParameter(upd, "@record_id", OleDbType.Integer, recordid);
             bool recordupdated = dbop.dml();
         }
@@ -569,7 +569,7 @@ namespace IOREG
                 chk.Checked = false;
             }
             OleDbCommand upd = dbop.SetCommand("update user_permission set per_print=? where record_id=?");
-            dbop.AddInParameter(upd, "@per_view", OleDbType.VarChar, tag);
+            dbop.AddInParameter(upd, "@per_print", OleDbType.VarChar, tag);
             dbop.AddInParameter(upd, "@record_id", OleDbType.Integer, recordid);
 
             bool recordupdated = dbop.dml();

@@ -23,7 +23,7 @@ namespace IOREG
         {
             this.components = new System.ComponentModel.Container();
             this.main_panel = new GroupControl();
-            this.brn3 = new SimpleButton();
+            this.btn3 = new SimpleButton();
             this.main_tab1 = new DevExpress.XtraTab.XtraTabControl();
             this.user_tabpage = new DevExpress.XtraTab.XtraTabPage();
             this.extrafield_tabpage = new DevExpress.XtraTab.XtraTabPage();
@@ -377,11 +377,11 @@ namespace IOREG
             this.main_tab1.Dock = DockStyle.Fill;
             this.main_tab1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.user_tabpage, this.extrafield_tabpage, this.xtraTabPage1 });
             this.main_tab1.SelectedTabPage = this.user_tabpage;
-            this.brn3.Dock = DockStyle.Bottom;
-            this.brn3.Text = "Close";
-            this.brn3.Click += new System.EventHandler(this.brn3_Click);
+            this.btn3.Dock = DockStyle.Bottom;
+            this.btn3.Text = "Close";
+            this.btn3.Click += new System.EventHandler(this.btn3_Click);
             this.main_panel.Controls.Add(this.main_tab1);
-            this.main_panel.Controls.Add(this.brn3);
+            this.main_panel.Controls.Add(this.btn3);
             this.main_panel.Dock = DockStyle.Fill;
             this.main_panel.Text = "Settings";
             // 

@@ -243,7 +243,7 @@ namespace IOREG
                 dbop.AddInParameter(cmdins, "@backup_type", OleDbType.VarChar, cmb_backup.EditValue.ToString());
                 // int.Parse throws if txt_days is empty or not a number, as after choosing
                 // "Custom"; the catch below reports it as a system error.
-                dbop.AddInParameter(cmdins, "@backup_type", OleDbType.Integer, int.Parse(txt_days.EditValue.ToString()));
+                dbop.AddInParameter(cmdins, "@no_of_day", OleDbType.Integer, int.Parse(txt_days.EditValue.ToString()));
                
                 bool status = dbop.dml();
                 if (status)

@@ -67,7 +67,7 @@ namespace IOREG
         private DevExpress.XtraEditors.LabelControl labelControl21;
         private DevExpress.XtraEditors.SimpleButton btn2;
         private DevExpress.XtraEditors.SimpleButton btn1;
-        private DevExpress.XtraEditors.SimpleButton brn3;
+        private DevExpress.XtraEditors.SimpleButton btn3;
         private DevExpress.XtraEditors.SimpleButton btn4;
         private DevExpress.XtraGrid.GridControl grid1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
@@ -373,7 +373,7 @@ namespace IOREG
             btn2.Text = "Save";
         }
 
-        private void brn3_Click(object sender, EventArgs e)
+        private void btn3_Click(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -84,12 +84,12 @@ namespace IOREG
 
 		private void barbtn_chat_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string mI_Support = Settings.Default.MI_Support;
+			string mi_support = Settings.Default.MI_Support;
 			// An empty support setting starts nothing; any other value is passed straight to
 			// Process.Start.
-			if (mI_Support != "")
+			if (mi_support != "")
 			{
-				Process.Start(mI_Support);
+				Process.Start(mi_support);
 			}
 		}
 
