@@ -89,8 +89,7 @@ public class dbop
         }
         catch (Exception ex)
         {
-            string msg = ex.Message;
-            MessageBox.Show(ex.Message.ToString());
+            MessageBox.Show(ex.Message);
         }
         return value;
     }
@@ -221,7 +220,6 @@ public class dbop
         }
         catch (Exception ex)
         {
-            string msg = ex.Message;
             param = null;
         }
         return param;
@@ -414,9 +412,7 @@ public class dbop
 
             using (var streamWriter = new StreamWriter(req.GetRequestStream()))
             {
-                string json = Convert.ToString(jsonData);
-
-                streamWriter.Write(json);
+                streamWriter.Write(jsonData);
             }
 
             var httpResponse = (HttpWebResponse)req.GetResponse();

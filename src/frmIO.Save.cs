@@ -249,7 +249,7 @@ namespace IOREG
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("System Error : " + ex.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("System Error : " + ex.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -343,7 +343,7 @@ namespace IOREG
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("System Error : " + ex.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("System Error : " + ex.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
             }

@@ -187,7 +187,7 @@ namespace IOREG
             }
             catch (Exception ex)
             {
-                MessageBox.Show("System Error : " + ex.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("System Error : " + ex.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             try
@@ -236,7 +236,7 @@ namespace IOREG
             }
             catch (Exception ex)
             {
-                MessageBox.Show("System Error : " + ex.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("System Error : " + ex.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             try {

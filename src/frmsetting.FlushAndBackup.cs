@@ -70,16 +70,16 @@ namespace IOREG
             // Captions are joined as "@a@~@b@~..." so they can be split on "~" and each piece
             // searched in the full string; a caption containing "~" or "@" would break this split
             // and match.
-            string str = "@" + in_txt1.Text.ToString() + "@";
-            str = str + "~@" + in_txt2.Text.ToString() + "@";
-            str = str + "~@" + in_txt3.Text.ToString() + "@";
-            str = str + "~@" + in_txt4.Text.ToString() + "@";
-            str =   str +"~@" + in_txt5.Text.ToString() + "@";
-            str = str + "~@" + in_txt6.Text.ToString() + "@";
-            str = str + "~@" + in_txt7.Text.ToString() + "@";
-            str = str + "~@" + in_txt8.Text.ToString() + "@";
-            str = str + "~@" + in_txt9.Text.ToString() + "@";
-            str =   str +"~@" + in_txt10.Text.ToString()+"@";
+            string str = "@" + in_txt1.Text + "@";
+            str = str + "~@" + in_txt2.Text + "@";
+            str = str + "~@" + in_txt3.Text + "@";
+            str = str + "~@" + in_txt4.Text + "@";
+            str =   str +"~@" + in_txt5.Text + "@";
+            str = str + "~@" + in_txt6.Text + "@";
+            str = str + "~@" + in_txt7.Text + "@";
+            str = str + "~@" + in_txt8.Text + "@";
+            str = str + "~@" + in_txt9.Text + "@";
+            str =   str +"~@" + in_txt10.Text+"@";
             
      
             // Split yields exactly ten pieces unless a caption itself contains "~".
@@ -113,16 +113,16 @@ namespace IOREG
 
             // Same scheme as the inward captions: "@" wraps each caption and "~" separates them,
             // so only whole captions are compared.
-            string str = "@" + out_txt1.Text.ToString() + "@";
-            str = str + "~@" + out_txt2.Text.ToString() + "@";
-            str = str + "~@" + out_txt3.Text.ToString() + "@";
-            str = str + "~@" + out_txt4.Text.ToString() + "@";
-            str =   str +"~@" + out_txt5.Text.ToString() + "@";
-            str = str + "~@" + out_txt6.Text.ToString() + "@";
-            str = str + "~@" + out_txt7.Text.ToString() + "@";
-            str = str + "~@" + out_txt8.Text.ToString() + "@";
-            str = str + "~@" + out_txt9.Text.ToString() + "@";
-            str =   str +"~@" + out_txt10.Text.ToString() + "@";
+            string str = "@" + out_txt1.Text + "@";
+            str = str + "~@" + out_txt2.Text + "@";
+            str = str + "~@" + out_txt3.Text + "@";
+            str = str + "~@" + out_txt4.Text + "@";
+            str =   str +"~@" + out_txt5.Text + "@";
+            str = str + "~@" + out_txt6.Text + "@";
+            str = str + "~@" + out_txt7.Text + "@";
+            str = str + "~@" + out_txt8.Text + "@";
+            str = str + "~@" + out_txt9.Text + "@";
+            str =   str +"~@" + out_txt10.Text + "@";
 
             string[] sp = str.Split('~');
             for (int i = 0; i < sp.Length; i++)
@@ -259,7 +259,7 @@ namespace IOREG
             }
             catch (Exception exp)
             {
-                MessageBox.Show("System Error : " + exp.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("System Error : " + exp.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             try

@@ -291,7 +291,7 @@ namespace IOREG
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show("System Error : " + err.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("System Error : " + err.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -348,7 +348,7 @@ namespace IOREG
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show("System Error : " + err.Message.ToString(), "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("System Error : " + err.Message, "Telderel", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             try { SplashScreenManager.CloseForm(); }

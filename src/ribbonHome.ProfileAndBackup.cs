@@ -17,9 +17,7 @@ namespace IOREG
 		private void barButtonRegister_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			frmspc frmspc = new frmspc();
-			{
-				frmspc.StartPosition = FormStartPosition.CenterParent;
-			}
+			frmspc.StartPosition = FormStartPosition.CenterParent;
 			frmspc.ShowDialog();
 		}
 
